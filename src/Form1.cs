@@ -113,7 +113,7 @@ namespace WindowsApplication10
         private void Button1_Click(object sender, System.EventArgs e)
         {
             Boolean flag = default(Boolean);
-            if (string.CompareOrdinal(Module1.myForm.Name, "form2") == 0)
+            if (!Module1.myForm.IsDisposed && string.CompareOrdinal(Module1.myForm.Name, "form2") == 0)
             {
                 Module1.myForm.BringToFront();
                 flag = true;
@@ -127,7 +127,7 @@ namespace WindowsApplication10
                 }
                 Module1.myForm.MdiParent = this;
                 Module1.myForm.Show();
-                Module1.myForm.Name = Module1.myForm.Name;
+                Module1.myForm.Name = "form2";
             }
         }
 

@@ -53,6 +53,10 @@ namespace WindowsApplication10
                 var child = Assert.Single(form.MdiChildren);
                 Assert.IsType<Form2>(child);
                 Assert.True(child.Visible);
+                // With another child over it, a click brings the open Form2 to front.
+                new Form { MdiParent = form }.Show();
+                button.PerformClick();
+                Assert.Same(child, form.ActiveMdiChild);
             });
         }
 
