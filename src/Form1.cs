@@ -112,14 +112,14 @@ namespace WindowsApplication10
 
         private void Button1_Click(object sender, System.EventArgs e)
         {
-            Boolean flag = default(Boolean);
-            if (!Module1.myForm.IsDisposed && string.CompareOrdinal(Module1.myForm.Name, "form2") == 0)
+            bool broughtToFront = false;
+            if (!Module1.myForm.IsDisposed && Module1.myForm.Name == "form2")
             {
                 Module1.myForm.BringToFront();
-                flag = true;
+                broughtToFront = true;
             }
 
-            if (flag == false)
+            if (!broughtToFront)
             {
                 if (Module1.myForm.IsDisposed)
                 {
