@@ -16,7 +16,7 @@ namespace WindowsApplication10
         {
             if (disposing)
             {
-                if ((components != null))
+                if (components != null)
                 {
                     components.Dispose();
                 }

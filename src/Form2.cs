@@ -13,7 +13,7 @@ namespace WindowsApplication10
         {
             if (disposing)
             {
-                if ((components != null))
+                if (components != null)
                 {
                     components.Dispose();
                 }
